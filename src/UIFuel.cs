@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace QUAVENIX.Controls.UIFuel
@@ -26,8 +27,9 @@ namespace QUAVENIX.Controls.UIFuel
         public Fuel FuelInfo
         {
             get { return fuelInfo; }
-            // Every slot is hidden first so nozzles of an earlier dispenser do not stay visible. A
-            // null value throws after that step, and each nozzle Location must be 0 to 7.
+            // Every slot is hidden and its number label cleared first, so nozzles of an earlier
+            // dispenser neither stay visible nor match in UpdateNozzle. A null value throws after
+            // that step, and each nozzle Location must be 0 to 7.
             set
             {
                 //隐藏所有油枪
@@ -35,6 +37,7 @@ namespace QUAVENIX.Controls.UIFuel
                 {
                     item.Visible = false;
                 }
+                labNozList.ForEach(n => n.Text = "");
                 fuelInfo = value;
                 labFuelNum.Text = fuelInfo.Num.ToString();
                 // The number is also kept in the picture's Text because Pic_Click parses it from
@@ -75,7 +78,7 @@ namespace QUAVENIX.Controls.UIFuel
                 PictureBox pic = new PictureBox();
                 pic.Size = new Size(25, 25);
                 pic.BackColor = Color.Transparent;
-                pic.BackgroundImage = Image.FromFile(Application.StartupPath + "\\Image\\Refueller\\OffLine\\Nozzle.png");
+                pic.BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Image", "Refueller", "OffLine", "Nozzle.png"));
                 pic.BackgroundImageLayout = ImageLayout.Zoom;
                 // Slots 0-3 go in panel1 and slots 4-7 in panel2, 37 px apart: y = 6, 43, 80, 117.
                 // In panel1, x = 0 + 28 - 25 = 3.
@@ -154,9 +157,8 @@ namespace QUAVENIX.Controls.UIFuel
 
 
         /// <summary>
-        /// The first slot whose label matches the number wins, and hidden slots keep the number
-        /// from an earlier FuelInfo. An unknown number or status changes nothing. Each call reads
-        /// the icon from disk.
+        /// The first slot whose label matches the number wins. An unknown number or status
+        /// changes nothing. Each call reads the icon from disk.
         /// </summary>
         public void UpdateNozzle(int NozNum, string Status)
         {
@@ -165,27 +167,27 @@ namespace QUAVENIX.Controls.UIFuel
             {
                 if (Status == "离线")
                 {
-                    picNozList[index].BackgroundImage = Image.FromFile(Application.StartupPath + "\\Image\\Refueller\\OffLine\\Nozzle.png");
+                    picNozList[index].BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Image", "Refueller", "OffLine", "Nozzle.png"));
                 }
                 else if (Status == "正常")
                 {
-                    picNozList[index].BackgroundImage = Image.FromFile(Application.StartupPath + "\\Image\\Refueller\\Normal\\Nozzle.png");
+                    picNozList[index].BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Image", "Refueller", "Normal", "Nozzle.png"));
                 }
                 else if (Status == "加油中")
                 {
-                    picNozList[index].BackgroundImage = Image.FromFile(Application.StartupPath + "\\Image\\Refueller\\Filling\\Nozzle.png");
+                    picNozList[index].BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Image", "Refueller", "Filling", "Nozzle.png"));
                 }
                 else if (Status == "预警")
                 {
-                    picNozList[index].BackgroundImage = Image.FromFile(Application.StartupPath + "\\Image\\Refueller\\PreAlarm\\Nozzle.png");
+                    picNozList[index].BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Image", "Refueller", "PreAlarm", "Nozzle.png"));
                 }
                 else if (Status == "报警")
                 {
-                    picNozList[index].BackgroundImage = Image.FromFile(Application.StartupPath + "\\Image\\Refueller\\Warning\\Nozzle.png");
+                    picNozList[index].BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Image", "Refueller", "Warning", "Nozzle.png"));
                 }
                 else if (Status == "锁枪")
                 {
-                    picNozList[index].BackgroundImage = Image.FromFile(Application.StartupPath + "\\Image\\Refueller\\LockGun\\Nozzle.png");
+                    picNozList[index].BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Image", "Refueller", "LockGun", "Nozzle.png"));
                 }
             }
         }
