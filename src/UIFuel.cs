@@ -158,13 +158,14 @@ namespace QUAVENIX.Controls.UIFuel
 
         /// <summary>
         /// The first slot whose label matches the number wins. An unknown number or status
-        /// changes nothing. Each call reads the icon from disk.
+        /// changes nothing. Each call reads the icon from disk and disposes the one it replaces.
         /// </summary>
         public void UpdateNozzle(int NozNum, string Status)
         {
             int index = labNozList.FindIndex(n => n.Text == NozNum.ToString());
             if (index != -1)
             {
+                Image old = picNozList[index].BackgroundImage;
                 if (Status == "离线")
                 {
                     picNozList[index].BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Image", "Refueller", "OffLine", "Nozzle.png"));
@@ -188,6 +189,10 @@ namespace QUAVENIX.Controls.UIFuel
                 else if (Status == "锁枪")
                 {
                     picNozList[index].BackgroundImage = Image.FromFile(Path.Combine(Application.StartupPath, "Image", "Refueller", "LockGun", "Nozzle.png"));
+                }
+                if (picNozList[index].BackgroundImage != old)
+                {
+                    old.Dispose();
                 }
             }
         }
