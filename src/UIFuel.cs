@@ -84,12 +84,12 @@ namespace QUAVENIX.Controls.UIFuel
                 // In panel1, x = 0 + 28 - 25 = 3.
                 if (i / 4 == 0)
                 {
-                    pic.Location = new Point(panel1.Location.X + panel1.Width - pic.Width, 6 + (i % 4) * (37));
+                    pic.Location = new Point(panel1.Location.X + panel1.Width - pic.Width, 6 + (i % 4) * 37);
                     panel1.Controls.Add(pic);
                 }
                 else
                 {
-                    pic.Location = new Point(0, 6 + (i % 4) * (37));
+                    pic.Location = new Point(0, 6 + (i % 4) * 37);
                     panel2.Controls.Add(pic);
                 }
                 pic.Visible = false;
