@@ -82,19 +82,19 @@ namespace QUAVENIX.Controls.UIFuel
             try
             {
                 PictureBox pic = sender as PictureBox;
-                int pageIndex = 0;
+                int pageNum = 0;
                 foreach (var item in this.Controls)
                 {
                     if (item is PictureBox)
                     {
-                        pageIndex = int.Parse((item as PictureBox).Name) + 1;
+                        pageNum = int.Parse((item as PictureBox).Name) + 1;
                         if ((item as PictureBox).Name == pic.Name)
                         {
-                            pic.BackgroundImage = (Image)Resource1.ResourceManager.GetObject("_" + pageIndex + "_0");
+                            pic.BackgroundImage = (Image)Resource1.ResourceManager.GetObject("_" + pageNum + "_0");
                         }
                         else
                         {                            
-                            (item as PictureBox).BackgroundImage = (Image)Resource1.ResourceManager.GetObject("_" + pageIndex + "_1");
+                            (item as PictureBox).BackgroundImage = (Image)Resource1.ResourceManager.GetObject("_" + pageNum + "_1");
                         }
                     }
                 }
